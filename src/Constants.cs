@@ -144,6 +144,31 @@ namespace  NettenBrute_BruttenNete
             { "ENGELLILIK_INDIRIMI", EngellilikIndirimi2026 },
         };
 
+        // Gelir Vergisi Dilimleri (ücret gelirleri); the last step has no upper bound.
+        public static readonly List<TaxBracket> VergiDilimleri2023 = new List<TaxBracket>
+        {
+            new TaxBracket(70000M, 0.15M), new TaxBracket(150000M, 0.20M), new TaxBracket(550000M, 0.27M),
+            new TaxBracket(1900000M, 0.35M), new TaxBracket(decimal.MaxValue, 0.40M)
+        };
+
+        public static readonly List<TaxBracket> VergiDilimleri2024 = new List<TaxBracket>
+        {
+            new TaxBracket(110000M, 0.15M), new TaxBracket(230000M, 0.20M), new TaxBracket(870000M, 0.27M),
+            new TaxBracket(3000000M, 0.35M), new TaxBracket(decimal.MaxValue, 0.40M)
+        };
+
+        public static readonly List<TaxBracket> VergiDilimleri2025 = new List<TaxBracket>
+        {
+            new TaxBracket(158000M, 0.15M), new TaxBracket(330000M, 0.20M), new TaxBracket(1200000M, 0.27M),
+            new TaxBracket(4300000M, 0.35M), new TaxBracket(decimal.MaxValue, 0.40M)
+        };
+
+        public static readonly List<TaxBracket> VergiDilimleri2026 = new List<TaxBracket>
+        {
+            new TaxBracket(190000M, 0.15M), new TaxBracket(400000M, 0.20M), new TaxBracket(1500000M, 0.27M),
+            new TaxBracket(5300000M, 0.35M), new TaxBracket(decimal.MaxValue, 0.40M)
+        };
+
         /// <summary>
         /// Rate applied against BESTavanlari, whose values equal SGKTavanlari, so both tables must
         /// be updated together.
