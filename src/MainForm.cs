@@ -49,8 +49,11 @@ namespace NettenBrute_BruttenNete
             decimal kümülatifVergi = 0;
             foreach (var calisan in calisanlar)
             {
-                var sonuc = calculator.CalculateMonthlySalary(calisan.Salary, calisan.Month, kümülatifGVMatrah, kümülatifVergi,
-                    chkBES.Checked, cmbEngellilik.SelectedIndex, calisan.Year, chkEmekli.Checked);
+                var sonuc = calisan.CalculationType == "Netten Brüte"
+                    ? calculator.CalculateMonthlySalaryFromNet(calisan.Salary, calisan.Month, kümülatifGVMatrah, kümülatifVergi,
+                        chkBES.Checked, cmbEngellilik.SelectedIndex, calisan.Year, chkEmekli.Checked)
+                    : calculator.CalculateMonthlySalary(calisan.Salary, calisan.Month, kümülatifGVMatrah, kümülatifVergi,
+                        chkBES.Checked, cmbEngellilik.SelectedIndex, calisan.Year, chkEmekli.Checked);
 
                 if (dgvSonuc.Columns.Count == 0)
                     foreach (var anahtar in sonuc.Keys)

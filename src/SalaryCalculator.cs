@@ -244,7 +244,42 @@ namespace NettenBrute_BruttenNete
     };
         }
 
+        /// <summary>
+        /// Finds by bisection to the cent the smallest gross whose "Net Maaş" is not below the
+        /// wanted net, and returns CalculateMonthlySalary's result for it. Net rises with gross.
+        /// </summary>
+        public Dictionary<string, string> CalculateMonthlySalaryFromNet(
+    decimal netMaas,
+    int ay,
+    decimal kümülatifGVMatrah,
+    decimal kümülatifVergi,
+    bool isBESChecked,
+    int engellilikDerecesi,
+    string year,
+    bool isRetired)
+        {
+            Func<decimal, Dictionary<string, string>> hesapla = brut =>
+                CalculateMonthlySalary(brut, ay, kümülatifGVMatrah, kümülatifVergi, isBESChecked, engellilikDerecesi, year, isRetired);
 
+            // The net never exceeds the gross, so the search starts at the net and doubles.
+            decimal alt = 0;
+            decimal ust = netMaas;
+            while (decimal.Parse(hesapla(ust)["Net Maaş"]) < netMaas)
+            {
+                alt = ust;
+                ust *= 2;
+            }
 
+            while (ust - alt > 0.01m)
+            {
+                decimal orta = Math.Floor((alt + ust) * 50) / 100;
+                if (decimal.Parse(hesapla(orta)["Net Maaş"]) < netMaas)
+                    alt = orta;
+                else
+                    ust = orta;
+            }
+
+            return hesapla(ust);
+        }
     }
 }

@@ -24,6 +24,23 @@ namespace NettenBrute_BruttenNete.Tests
         }
 
         [Fact]
+        public void NettenBruteFindsTheGrossOfTheMinimumWage()
+        {
+            using (var form = new MainForm())
+            {
+                form.Show();
+                ((ComboBox)form.Controls["cmbHesaplamaTuru"]).SelectedItem = "Netten Brüte";
+                ((ComboBox)form.Controls["cmbYil"]).SelectedItem = "2026";
+                form.Controls["txtMaas"].Text = 28075.50m.ToString();
+                ((Button)form.Controls["btnHesapla"]).PerformClick();
+
+                var grid = (DataGridView)form.Controls["dgvSonuc"];
+                Assert.Equal(33030.00m.ToString("F2"), grid.Rows[0].Cells["Brüt Maaş"].Value);
+                Assert.Equal(28075.50m.ToString("F2"), grid.Rows[11].Cells["Net Maaş"].Value);
+            }
+        }
+
+        [Fact]
         public void EmptySalaryShowsTheErrorAndCalculatesNothing()
         {
             using (var form = new MainForm())

@@ -24,6 +24,15 @@ namespace NettenBrute_BruttenNete.Tests
         }
 
         [Fact]
+        public void GrossFoundFromNetGivesTheNetBackAfterTheBaseCrossedABracket()
+        {
+            var sonuc = calculator.CalculateMonthlySalaryFromNet(100000m, 5, 380000m, 66500m, true, 2, "2026", false);
+            decimal brut = Deger(sonuc, "Brüt Maaş");
+            Assert.Equal(100000m, Deger(sonuc, "Net Maaş"));
+            Assert.True(Deger(calculator.CalculateMonthlySalary(brut - 0.01m, 5, 380000m, 66500m, true, 2, "2026", false), "Net Maaş") < 100000m);
+        }
+
+        [Fact]
         public void SocialSecurityStopsAtTheCeilingWhileIncomeTaxUsesTheFullGross()
         {
             var sonuc = calculator.CalculateMonthlySalary(400000m, 1, 0, 0, false, 0, "2026", false);
