@@ -261,9 +261,10 @@ namespace NettenBrute_BruttenNete
             Func<decimal, Dictionary<string, string>> hesapla = brut =>
                 CalculateMonthlySalary(brut, ay, kümülatifGVMatrah, kümülatifVergi, isBESChecked, engellilikDerecesi, year, isRetired);
 
-            // The net never exceeds the gross, so the search starts at the net and doubles.
+            // The net never exceeds the gross, so the search starts at the net, in whole cents so
+            // that every bound stays on a cent, and doubles.
             decimal alt = 0;
-            decimal ust = netMaas;
+            decimal ust = Math.Ceiling(netMaas * 100) / 100;
             while (decimal.Parse(hesapla(ust)["Net Maaş"]) < netMaas)
             {
                 alt = ust;
