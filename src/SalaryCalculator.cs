@@ -202,7 +202,7 @@ namespace NettenBrute_BruttenNete
                 else
                 {
                     isverensgk = matrah * Constants.ISV_SGK_ORANI_NORMAL;
-                    isveren5510 = matrah * 0.1575m;
+                    isveren5510 = matrah * Constants.ISV_SGK5510_ORANI;
                 }
                 isverenissizlik = matrah * 0.02m;
             }
