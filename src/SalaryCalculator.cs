@@ -143,13 +143,12 @@ namespace NettenBrute_BruttenNete
             decimal besAylikKesinti = 0;
             if (isBESChecked)
             {
-                decimal besOrani = Constants.ZORUNLU_BES_ORANI;
                 // A year missing from BESTavanlari throws here.
                 decimal besTavani = Constants.BESTavanlari[year];
                 decimal maxBESMatrah = brutMaas > besTavani ? besTavani : brutMaas;
                 // The deduction is cut down to whole currency units. Example: 1234.56 * 0.03 =
                 // 37.0368 becomes 37.
-                besAylikKesinti = Math.Floor(maxBESMatrah * besOrani);
+                besAylikKesinti = Math.Floor(maxBESMatrah * Constants.ZORUNLU_BES_ORANI);
             }
 
             decimal hesaplananVergi = CalculateTax(yeniKümülatifGVMatrah);
